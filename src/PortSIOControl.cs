@@ -42,6 +42,7 @@ namespace ComSystem.Drivers.JALRIVO_MODS
 
 			//default button Position Modify
 			Button bnDefault = (Button)ControlGet("bnDefault");
+			bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
 			// Pins the default button to the bottom-right corner using the size at construction.
 			// For example, a 400x300 control and a 75x23 button give (325, 277).
 			Point Position;
