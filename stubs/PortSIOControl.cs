@@ -11,7 +11,7 @@ namespace ComSystem.BaseClasses.EditDriver
 
 		public PortSIOControl()
 		{
-			Size = new Size(420, 320);
+			Size = new Size(450, 320);
 
 			AddRow("lbType", "Type", "siotype", Radios("rdRS232c", "rdRS232c", "RS-232C", "rdRS422_2", "RS-422 2-wire", "rdRS422_4", "RS-422 4-wire"));
 
@@ -57,14 +57,14 @@ namespace ComSystem.BaseClasses.EditDriver
 		private Panel Radios(string strChecked, params string[] namesTexts)
 		{
 			Panel panel = new Panel();
-			panel.Size = new Size(300, 24);
+			panel.Size = new Size(330, 24);
 			for (int i = 0; i < namesTexts.Length; i += 2)
 			{
 				RadioButton rd = new RadioButton();
 				rd.Name = namesTexts[i];
 				rd.Text = namesTexts[i + 1];
-				rd.Location = new Point(i * 50, 0);
-				rd.Size = new Size(100, 24);
+				rd.Location = new Point(i * 55, 0);
+				rd.Size = new Size(110, 24);
 				rd.Checked = (rd.Name == strChecked);
 				panel.Controls.Add(rd);
 			}
