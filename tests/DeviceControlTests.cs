@@ -46,7 +46,7 @@ namespace ComSystem.Drivers.JALRIVO_MODS.Tests
 			object[] system = Initialize("guidsystemdevice");
 			Assert.Equal(new string[] {"MW"}, (string[])system[0]);
 			Assert.Equal("MW", ((Hashtable)system[1])[0x00]);
-			Assert.Equal(1, ((Hashtable)system[1]).Count);
+			Assert.Single((Hashtable)system[1]);
 			Assert.Equal("", system[2]);
 		}
 
