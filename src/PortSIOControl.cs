@@ -45,10 +45,8 @@ namespace ComSystem.Drivers.JALRIVO_MODS
 			bnDefault.Click += new System.EventHandler(this.bnDefault_Click);
 			// Pins the default button to the bottom-right corner using the size at construction.
 			// For example, a 400x300 control and a 75x23 button give (325, 277).
-			Point Position;
-			Position = new Point(Size.Width - bnDefault.Size.Width,
-								 Size.Height - bnDefault.Size.Height);
-			bnDefault.Location = Position;
+			bnDefault.Location = new Point(Size.Width - bnDefault.Size.Width,
+										   Size.Height - bnDefault.Size.Height);
 		}
 
 		/// <summary>
