@@ -180,7 +180,7 @@ namespace ComSystem.Drivers.JALRIVO_MODS
 			// Updated after both load and save, so a revert uses the latest good value.
 			iSlaveAddr = (int)ndSlaveAddr.Value;
 
-			return (uint)0;
+			return 0;
 		}
 
 		private void Default_Click(object sender, System.EventArgs e)

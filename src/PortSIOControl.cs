@@ -128,7 +128,7 @@ namespace ComSystem.Drivers.JALRIVO_MODS
 			decTxWaitOldVal = udTxWait.Value;
 
 			// Always reports success; this page does no range check of its own.
-			return (uint)0;
+			return 0;
 		}
 
 		//
