@@ -57,15 +57,15 @@ namespace ComSystem.Drivers.JALRIVO_MODS
 		{
 			// The resource base name is this namespace plus ".String", for example
 			// "ComSystem.Drivers.JALRIVO_MODS.String", looked up in this assembly.
-			string	strNamespace  = this.GetType().Namespace + ".String";
-			ResourceManager	rm = new ResourceManager(strNamespace, Assembly.GetExecutingAssembly());
+			string	strBaseName  = this.GetType().Namespace + ".String";
+			ResourceManager	rm = new ResourceManager(strBaseName, Assembly.GetExecutingAssembly());
 			return rm.GetString("Name");
 		}
 
 		public override object GetPropertyMakerName(uint DriverID)
 		{
-			string	strNamespace  = this.GetType().Namespace + ".String";
-			ResourceManager	rm = new ResourceManager(strNamespace, Assembly.GetExecutingAssembly());
+			string	strBaseName  = this.GetType().Namespace + ".String";
+			ResourceManager	rm = new ResourceManager(strBaseName, Assembly.GetExecutingAssembly());
 			return rm.GetString("MakerName");
 		}
 
